@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.Runtime.InteropServices;
 
 namespace LibertyTicket_Distro_ROM_Editor
 {
@@ -15,6 +13,9 @@ namespace LibertyTicket_Distro_ROM_Editor
 
         private byte[] convert32bppTo16bpp(Bitmap img)
         {
+            // 256 × 192 × 2 = 98304, so img must be 256×192.
+            byte[] arr = new byte[98304];
+
             // Inversion des composantes rouge et bleue
             for (int i = 0; i < img.Height; i++)
             {
@@ -24,16 +25,14 @@ namespace LibertyTicket_Distro_ROM_Editor
                     // Swapping red and blue gives the byte order that convert16bppTo32bpp reads
                     // back and swaps again. This edits img in place.
                     img.SetPixel(j, i, Color.FromArgb(255, c.B, c.G, c.R));
+
+                    // The swapped pixel packed as 1555 with alpha set: its red (c.B) in bits
+                    // 10–14, green in 5–9, its blue (c.R) in 0–4. Rows are 512 bytes, no padding.
+                    int word = 0x8000 | (c.B >> 3) << 10 | (c.G >> 3) << 5 | (c.R >> 3);
+                    arr[2 * (i * img.Width + j)] = (byte)(word & 255);
+                    arr[2 * (i * img.Width + j) + 1] = (byte)(word >> 8);
                 }
             }
-
-            // Locking as 1555 makes GDI+ convert the pixels. At 256 px × 2 bytes, rows are 512
-            // bytes with no padding, so the 98304 bytes are one block.
-            BitmapData bmpData = img.LockBits(new Rectangle(0, 0, img.Width, (img.Height)), ImageLockMode.ReadOnly, PixelFormat.Format16bppArgb1555);
-            // 256 × 192 × 2 = 98304, so img must be 256×192.
-            byte[] arr = new byte[98304];
-            Marshal.Copy(bmpData.Scan0, arr, 0, (arr.Length));
-            img.UnlockBits(bmpData);
 
             return arr;
         }
@@ -42,22 +41,27 @@ namespace LibertyTicket_Distro_ROM_Editor
         {
             Bitmap bm = new Bitmap(256, 192);
 
-            BitmapData bmpData = bm.LockBits(new Rectangle(0, 0, bm.Width, (bm.Height)), ImageLockMode.WriteOnly, PixelFormat.Format16bppArgb1555);
-            Marshal.Copy(data, 0, bmpData.Scan0, (data.Length));
-            bm.UnlockBits(bmpData);
-
             // Inversion des composantes rouge et bleue
             for (int i = 0; i < bm.Height; i++)
             {
                 for (int j = 0; j < bm.Width; j++)
                 {
-                    Color c = bm.GetPixel(j, i);
+                    // Each little-endian word read as 1555: bits 10–14 red, 5–9 green, 0–4 blue.
+                    int word = data[2 * (i * bm.Width + j)] | data[2 * (i * bm.Width + j) + 1] << 8;
+                    Color c = Color.FromArgb(expand5To8(word >> 10), expand5To8(word >> 5), expand5To8(word));
                     // Alpha is forced to 255, so a clear 1555 alpha bit still shows as opaque.
                     bm.SetPixel(j, i, Color.FromArgb(255, (int)c.B, (int)c.G, (int)c.R));
                 }
             }
 
             return bm;
+        }
+
+        // A 5-bit value widened to 8 bits, the low bits repeating the high ones (31 gives 255).
+        private static int expand5To8(int v)
+        {
+            v &= 31;
+            return (v << 3) | (v >> 2);
         }
 
         private void frm_Image_Load(object sender, EventArgs e)

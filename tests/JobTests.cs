@@ -106,7 +106,7 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void Cancel_InTheHeaderEditorLeavesTheRomUnchanged()
+    public void Cancel_InEitherEditorLeavesTheRomUnchanged()
     {
         main.openRom(romFile);
         byte[] before = frm_Main.ms.ToArray();
@@ -116,7 +116,39 @@ public class JobTests : IDisposable
         Get<TextBox>(header, "tb_Text").Text = "Xy";
         Get<Button>(header, "b_Cancel").PerformClick();
 
+        var image = new frm_Image();
+        image.Show(main);
+        ((Bitmap)Get<PictureBox>(image, "pb_Preview").Image).SetPixel(0, 0, Color.White);
+        Get<Button>(image, "b_Cancel").PerformClick();
+
         Assert.Equal(before, frm_Main.ms.ToArray());
+    }
+
+    [Fact]
+    public void ImageEditor_ShowsThe15BitPictureAndValidateWritesItBack()
+    {
+        main.openRom(romFile);
+        var image = new frm_Image();
+        image.Show(main);
+        var preview = (Bitmap)Get<PictureBox>(image, "pb_Preview").Image;
+
+        Assert.Equal(new Size(256, 192), preview.Size);
+        Assert.Equal(Color.FromArgb(255, 255, 0, 0), preview.GetPixel(0, 0));
+        Assert.Equal(Color.FromArgb(255, 0, 0, 255), preview.GetPixel(1, 0));
+        Assert.Equal(Color.FromArgb(255, 0, 132, 0), preview.GetPixel(2, 0));
+        Assert.Equal(Color.FromArgb(255, 8, 8, 8), preview.GetPixel(3, 0));
+        Assert.Equal(Color.FromArgb(255, 0, 0, 0), preview.GetPixel(4, 0));
+
+        preview.SetPixel(5, 1, Color.FromArgb(200, 100, 50));
+        Get<Button>(image, "b_Validate").PerformClick();
+
+        Assert.Equal(0x801F, Word(Picture));
+        Assert.Equal(0xFC00, Word(Picture + 2));
+        Assert.Equal(0x8200, Word(Picture + 4));
+        Assert.Equal(0x8421, Word(Picture + 6));
+        Assert.Equal(0x8000, Word(Picture + 8));
+        Assert.Equal(0x9999, Word(Picture + 2 * (256 + 5)));
+        Assert.Equal(0x8000, Word(Picture + 2 * (256 * 192 - 1)));
     }
 
     [Fact]
