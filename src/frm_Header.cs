@@ -67,7 +67,7 @@ namespace LibertyTicket_Distro_ROM_Editor
             {
                 // A "\r\n" pair is stored as the single word 0x000A, so each line break takes one
                 // slot.
-                if (tb_Text.Text[c] == '\r' && tb_Text.Text[c + 1] == '\n')
+                if (tb_Text.Text[c] == '\r' && c + 1 < tb_Text.Text.Length && tb_Text.Text[c + 1] == '\n')
                 {
                     tempMs.WriteByte(Convert.ToByte(0xa));
                     tempMs.WriteByte(Convert.ToByte(0));

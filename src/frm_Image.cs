@@ -106,6 +106,7 @@ namespace LibertyTicket_Distro_ROM_Editor
 
                     image.Dispose();
                     bmp.Dispose();
+                    g.Dispose();
                 }
                 catch (Exception)
                 {

@@ -91,18 +91,18 @@ public class JobTests : IDisposable
         text.Text = "Xy";
         lang.SelectedIndex = 3;
         Assert.Equal("", text.Text);
-        text.Text = "Z\r\nw";
+        text.Text = "Z\r\nw\r";                                 // a pasted text may end in a lone '\r'
         lang.SelectedIndex = 2;
         Assert.Equal("Xy", text.Text);
         Get<Button>(header, "b_Validate").PerformClick();
 
         byte[] rom = frm_Main.ms.ToArray();
         Assert.Equal(Slot("Xy"), Slot(rom, 2));
-        Assert.Equal(Slot("Z\nw"), Slot(rom, 3));
+        Assert.Equal(Slot("Z\nw\r"), Slot(rom, 3));
         Assert.Equal(0xAB, rom[Banner + 0x20]);
         Assert.Equal(0xCD, rom[Banner + 0x83F]);
         // CRC-16 (poly 0xA001, start 0xFFFF) of banner + 0x20 … + 0x83F, worked out beforehand
-        Assert.Equal(0x7D77, Word(Banner + 2));
+        Assert.Equal(0xF015, Word(Banner + 2));
     }
 
     [Fact]
