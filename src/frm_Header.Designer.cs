@@ -50,7 +50,7 @@ namespace LibertyTicket_Distro_ROM_Editor
             this.cb_Lang.Name = "cb_Lang";
             this.cb_Lang.Size = new System.Drawing.Size(74, 21);
             this.cb_Lang.TabIndex = 20;
-            this.cb_Lang.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.cb_Lang.SelectedIndexChanged += new System.EventHandler(this.cb_Lang_SelectedIndexChanged);
             // 
             // lbl_CharCnt
             // 

@@ -121,7 +121,7 @@ namespace LibertyTicket_Distro_ROM_Editor
             tempMs = new System.IO.MemoryStream(block);                     // Save the block in a MS stream for easier manipulation
             refreshData();
 
-            formLoaded = true;      // Useful to know if we have to refresh a ComboBox (cf 'ComboBox1_SelectedIndexChanged()')
+            formLoaded = true;      // Useful to know if we have to refresh a ComboBox (cf 'cb_Lang_SelectedIndexChanged()')
         }
 
         private void tb_Text_TextChanged(object sender, EventArgs e)
@@ -136,7 +136,7 @@ namespace LibertyTicket_Distro_ROM_Editor
             lbl_CharCnt.Text = (tb_Text.Text.Length - nRet).ToString() + "/128";
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cb_Lang_SelectedIndexChanged(object sender, EventArgs e)
         {
             // SelectedIndex is set during Load before tempMs exists; this check skips that first
             // event.
