@@ -76,7 +76,7 @@ namespace LibertyTicket_Distro_ROM_Editor
                 else
                 {
                     tempMs.WriteByte(Convert.ToByte(tb_Text.Text[c] & 255));
-                    tempMs.WriteByte(Convert.ToByte(((UInt32)tb_Text.Text[c]) >> 8));
+                    tempMs.WriteByte(Convert.ToByte(tb_Text.Text[c] >> 8));
                 }
             }
         }

@@ -50,7 +50,7 @@ namespace LibertyTicket_Distro_ROM_Editor
                     int word = data[2 * (i * bm.Width + j)] | data[2 * (i * bm.Width + j) + 1] << 8;
                     Color c = Color.FromArgb(expand5To8(word >> 10), expand5To8(word >> 5), expand5To8(word));
                     // Alpha is forced to 255, so a clear 1555 alpha bit still shows as opaque.
-                    bm.SetPixel(j, i, Color.FromArgb(255, (int)c.B, (int)c.G, (int)c.R));
+                    bm.SetPixel(j, i, Color.FromArgb(255, c.B, c.G, c.R));
                 }
             }
 
