@@ -7,7 +7,7 @@ using LibertyTicket_Distro_ROM_Editor;
 using Xunit;
 
 // All tests share frm_Main.ms, so they stay in one class and run one after another.
-public class JobTests : IDisposable
+public class EditorTests : IDisposable
 {
     const int Arm7Offset = 0x1000;
     const int Banner = 0x200;
@@ -15,7 +15,7 @@ public class JobTests : IDisposable
     readonly string romFile = Path.GetTempFileName();
     readonly frm_Main main = new frm_Main();
 
-    public JobTests()
+    public EditorTests()
     {
         byte[] rom = new byte[0x40000];
         BitConverter.GetBytes(Arm7Offset).CopyTo(rom, 0x30);
